@@ -1,3 +1,5 @@
+using System.Configuration;
+
 namespace DorleMex.ZalveLio.Core
 {
     /// <summary>
@@ -40,25 +42,26 @@ namespace DorleMex.ZalveLio.Core
         private const string _passwordUpdaterWebServiceDevURL = @"https://www.parte.ramq.gouv.qc.ca/Ags/YR/YRE_ChangMotps/YRE1_ChangMotpsIdMachin_ws/ChangMotpsIdMachin.asmx";
 
         /// <summary>
-        /// Always returns the production address; the development address is never selected by this
-        /// property.
+        /// The address named by the ExchangerWebServiceURL appSettings key of the running
+        /// program's config, else the production address.
         /// </summary>
         public static string ExchangerWebServiceURL
         {
             get
             {
-                return _exchangerWebServiceProdURL;
+                return ConfigurationManager.AppSettings["ExchangerWebServiceURL"] ?? _exchangerWebServiceProdURL;
             }
         }
 
         /// <summary>
-        /// Always returns the production address, like ExchangerWebServiceURL.
+        /// The address named by the PasswordUpdaterWebServiceURL appSettings key, else the
+        /// production address, like ExchangerWebServiceURL.
         /// </summary>
         public static string PasswordUpdaterWebServiceURL
         {
             get
             {                
-                return _passwordUpdaterWebServiceProdURL;
+                return ConfigurationManager.AppSettings["PasswordUpdaterWebServiceURL"] ?? _passwordUpdaterWebServiceProdURL;
             }
         }        
 

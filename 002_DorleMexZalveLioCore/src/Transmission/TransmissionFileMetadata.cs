@@ -63,15 +63,16 @@ namespace DorleMex.ZalveLio.Core.Transmission {
 			// extract date sequence infos from filename
 			Regex rx = new Regex(@"^(?<YEAR>[0-9]{4})(?<MONTH>[0-9]{2})(?<DAY>[0-9]{2})_(?<SEQUENCE>[0-9]{6})_(?<TYPE>[AMS]).xml$", RegexOptions.IgnoreCase);
 			Match match = rx.Match(_fileName);
-			// Match success is never checked; a name that does not match the pattern leaves every
-			// group empty, TryParse yields 0, and the DateTime built below then throws
-			// ArgumentOutOfRangeException.
+			// A name that does not match the pattern leaves every group empty, TryParse yields 0,
+			// and the DateTime built below then fails, as does an impossible date: both give a
+			// MetadataException.
 			int year;	int.TryParse(match.Groups["YEAR"].Value, out year);
 			int month; int.TryParse(match.Groups["MONTH"].Value, out month);
 			int day;	int.TryParse(match.Groups["DAY"].Value, out day);
 			// Only midnight of the named day is kept; "20080211_000002_A.xml" gives 2008-02-11
 			// 00:00.
-			_creationDate = new DateTime(year, month, day);
+			try { _creationDate = new DateTime(year, month, day); }
+			catch (ArgumentOutOfRangeException) { throw new MetadataException(_request, _filePath); }
 			// The six digits become an int, so leading zeros are dropped: "000002" gives 2.
 			int.TryParse(match.Groups["SEQUENCE"].Value, out _sequenceNumber);
 			// extract request type infos from filename

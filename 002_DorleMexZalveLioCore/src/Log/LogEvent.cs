@@ -1,0 +1,18 @@
+namespace DorleMex.ZalveLio.Core.Log
+{
+    /// <summary>
+    /// What an activity log entry records.
+    /// </summary>
+    public enum LogEvent
+    {
+        Unknown,
+        Registration,
+        Confirmation,
+        Cancellation,
+        Update,
+        Unregistration,
+        Reception,
+        Debugging,
+        Soumission_FLL_Fichier_inaccessible_CyberRESA_Interne
+    }
+}

@@ -1,0 +1,44 @@
+using System;
+using System.IO;
+using Xunit;
+
+[assembly: CollectionBehavior(DisableTestParallelization = true)]
+
+namespace BackEnd.Tests
+{
+    /// <summary>
+    /// Settings files and folders the tests lay out under the products' data folders.
+    /// </summary>
+    internal static class TestData
+    {
+        public static void WriteZalveLioSettings(string attributes)
+        {
+            File.WriteAllText(Path.Combine(DorleMex.ZalveLio.Core.LocalStorage.Instance.ConfigurationLocation, "AppSettings.xml"),
+                "<ConfigurationFile xmlns=\"http://tempuri.org/ConfigurationFileSchema.xsd\" " + attributes + " />");
+        }
+
+        public static void WriteTelviVexSettings(string attributes)
+        {
+            File.WriteAllText(Path.Combine(DorleMex.TelviVex.Core.LocalStorage.Instance.ConfigurationLocation, "AppSettings.xml"),
+                "<ConfigurationFile xmlns=\"http://tempuri.org/ConfigurationFileSchema.xsd\" " + attributes + " />");
+        }
+
+        /// <summary>
+        /// A new empty folder under the temporary folder.
+        /// </summary>
+        public static string NewFolder()
+        {
+            string path = Path.Combine(Path.GetTempPath(), "backend-tests", Guid.NewGuid().ToString("N"));
+            Directory.CreateDirectory(path);
+            return path;
+        }
+
+        public static void DeleteIfExists(string path)
+        {
+            if (File.Exists(path))
+            {
+                File.Delete(path);
+            }
+        }
+    }
+}
