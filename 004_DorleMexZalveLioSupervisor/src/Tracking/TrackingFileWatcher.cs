@@ -23,7 +23,7 @@ namespace DorleMex.ZalveLio.Supervisor.Tracking
 
 			_repositoryPath = repositoryPath;	
 			_supervising = false;
-			_trackingPath = Path.Combine(_repositoryPath, @"Tracking\");
+			_trackingPath = Path.Combine(_repositoryPath, "Tracking");
 
 			if (!Directory.Exists(_trackingPath)) Directory.CreateDirectory(_trackingPath);
 			_fileSystemWatcher = new FileSystemWatcher(_trackingPath);
