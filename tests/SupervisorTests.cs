@@ -7,14 +7,20 @@ using Xunit;
 
 namespace BackEnd.Tests
 {
+    /// <summary>
+    /// The Supervisor's watcher against the MariaDB that .ci/run starts. It runs in an application
+    /// domain of its own, as in the service: under Mono, a domain where a web service proxy was
+    /// built no longer reads its config through ConfigurationManager.
+    /// </summary>
     public class SupervisorTests
     {
-        private static readonly string ConnectionString = ConfigurationManager.ConnectionStrings["ZalveLio"].ConnectionString;
+        private static readonly string ConnectionString = ConfigurationManager.OpenExeConfiguration(ConfigurationUserLevel.None)
+            .ConnectionStrings.ConnectionStrings["ZalveLio"].ConnectionString;
 
-        private static string WriteTrackingFile(string repository, string name, int patientId, bool success, string code, string message)
+        private static string WriteTrackingFile(string folder, string name, int patientId, bool success, string code, string message)
         {
-            string path = Path.Combine(repository, "Tracking", name);
-            Directory.CreateDirectory(Path.GetDirectoryName(path));
+            string path = Path.Combine(folder, name);
+            Directory.CreateDirectory(folder);
             File.WriteAllText(path, "<tracking filename=\"" + name.Substring(1) + "\" patient_id=\"" + patientId + "\" msg_code=\"" + code
                 + "\" msg=\"" + message + "\" transmission_datetime=\"" + DateTime.Now + "\" success=\"" + success + "\" event=\"I\" />");
             return path;
@@ -33,26 +39,36 @@ namespace BackEnd.Tests
         }
 
         /// <summary>
-        /// Runs the watcher for four seconds in an application domain whose config points the
-        /// database at a closed port.
+        /// Runs the watcher on the repository until its Tracking folder is empty or the seconds have
+        /// passed; a file given as arriving is moved in once the watcher runs.
         /// </summary>
-        private static void SuperviseWithUnreachableDatabase(string repository)
+        private static void Supervise(string repository, int seconds, string arriving = null, string config = null)
         {
-            string config = Path.Combine(TestData.NewFolder(), "unreachable.config");
-            File.WriteAllText(config, File.ReadAllText(AppDomain.CurrentDomain.SetupInformation.ConfigurationFile)
-                .Replace("Data Source=localhost;", "Data Source=localhost;Port=1;"));
-            AppDomainSetup setup = new AppDomainSetup { ApplicationBase = AppDomain.CurrentDomain.BaseDirectory, ConfigurationFile = config };
-            AppDomain domain = AppDomain.CreateDomain("unreachable", null, setup);
+            AppDomainSetup setup = new AppDomainSetup
+            {
+                ApplicationBase = AppDomain.CurrentDomain.BaseDirectory,
+                ConfigurationFile = config ?? AppDomain.CurrentDomain.SetupInformation.ConfigurationFile
+            };
+            AppDomain domain = AppDomain.CreateDomain("supervisor", null, setup);
             domain.SetData("repository", repository);
-            domain.DoCallBack(SuperviseForFourSeconds);
+            domain.SetData("seconds", seconds);
+            domain.SetData("arriving", arriving);
+            domain.DoCallBack(SuperviseInDomain);
             AppDomain.Unload(domain);
         }
 
-        private static void SuperviseForFourSeconds()
+        private static void SuperviseInDomain()
         {
-            TrackingFileWatcher watcher = new TrackingFileWatcher((string)AppDomain.CurrentDomain.GetData("repository"));
+            string repository = (string)AppDomain.CurrentDomain.GetData("repository");
+            string arriving = (string)AppDomain.CurrentDomain.GetData("arriving");
+            string tracking = Path.Combine(repository, "Tracking");
+            TrackingFileWatcher watcher = new TrackingFileWatcher(repository);
             watcher.Start();
-            System.Threading.Thread.Sleep(4000);
+            if (arriving != null)
+            {
+                File.Move(arriving, Path.Combine(tracking, Path.GetFileName(arriving)));
+            }
+            TestData.WaitFor(() => Directory.GetFiles(tracking).Length == 0, (int)AppDomain.CurrentDomain.GetData("seconds"));
             watcher.Stop();
         }
 
@@ -62,20 +78,13 @@ namespace BackEnd.Tests
             string repository = TestData.NewFolder();
             int accepted = new Random().Next(100000, int.MaxValue);
             int refused = accepted - 1;
-            string acceptedFile = WriteTrackingFile(repository, "T20241215_000001_A.xml", accepted, true, "", "");
+            string acceptedFile = WriteTrackingFile(Path.Combine(repository, "Tracking"), "T20241215_000001_A.xml", accepted, true, "", "");
+            string refusedFile = WriteTrackingFile(TestData.NewFolder(), "T20241215_000002_A.xml", refused, false, "0012", new string('x', 300));
 
-            TrackingFileWatcher watcher = new TrackingFileWatcher(repository);
-            watcher.Start();
-            try
-            {
-                string refusedFile = WriteTrackingFile(repository, "T20241215_000002_A.xml", refused, false, "0012", new string('x', 300));
-                Assert.True(TestData.WaitFor(() => !File.Exists(acceptedFile) && !File.Exists(refusedFile)));
-            }
-            finally
-            {
-                watcher.Stop();
-            }
+            Supervise(repository, 20, refusedFile);
 
+            Assert.False(File.Exists(acceptedFile));
+            Assert.Empty(Directory.GetFiles(Path.Combine(repository, "Tracking")));
             Assert.Equal("T", Query("SELECT statut FROM inscriptiongmf WHERE id_patient = @id", accepted));
             Assert.Equal("E", Query("SELECT statut FROM inscriptiongmf WHERE id_patient = @id", refused));
             Assert.Equal("0012", Query("SELECT codegmf FROM inscriptiongmf WHERE id_patient = @id", refused));
@@ -87,9 +96,12 @@ namespace BackEnd.Tests
         {
             string repository = TestData.NewFolder();
             int patient = new Random().Next(100000, int.MaxValue);
-            string file = WriteTrackingFile(repository, "T20241215_000003_S.xml", patient, true, "", "");
+            string file = WriteTrackingFile(Path.Combine(repository, "Tracking"), "T20241215_000003_S.xml", patient, true, "", "");
+            string config = Path.Combine(TestData.NewFolder(), "unreachable.config");
+            File.WriteAllText(config, File.ReadAllText(AppDomain.CurrentDomain.SetupInformation.ConfigurationFile)
+                .Replace("Data Source=localhost;", "Data Source=localhost;Port=1;"));
 
-            SuperviseWithUnreachableDatabase(repository);
+            Supervise(repository, 4, null, config);
 
             Assert.True(File.Exists(file));
             Assert.Null(Query("SELECT statut FROM inscriptiongmf WHERE id_patient = @id", patient));
@@ -103,9 +115,7 @@ namespace BackEnd.Tests
             Directory.CreateDirectory(Path.GetDirectoryName(file));
             File.WriteAllText(file, "<tracking");
 
-            TrackingFileWatcher watcher = new TrackingFileWatcher(repository);
-            watcher.Start();
-            watcher.Stop();
+            Supervise(repository, 5);
 
             Assert.False(File.Exists(file));
         }

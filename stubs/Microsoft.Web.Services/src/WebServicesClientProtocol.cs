@@ -1,5 +1,9 @@
 // Stand-in for Microsoft Web Services Enhancements (WSE): the client protocol that carries a
-// SoapContext for the request and one for the response. Only the members the project calls.
+// SoapContext for the request and one for the response. A call whose request context holds
+// attachments goes out as a DIME message, the SOAP envelope first; a DIME reply fills the
+// response context's attachments. Only the members the project calls.
+using System;
+using System.Net;
 using System.Web.Services.Protocols;
 
 namespace Microsoft.Web.Services
@@ -17,6 +21,12 @@ namespace Microsoft.Web.Services
         public SoapContext ResponseSoapContext
         {
             get { return _responseSoapContext; }
+        }
+
+        protected override WebRequest GetWebRequest(Uri uri)
+        {
+            _responseSoapContext = new SoapContext();
+            return new DimeWebRequest(base.GetWebRequest(uri), _requestSoapContext, _responseSoapContext);
         }
     }
 }
