@@ -16,7 +16,6 @@ namespace BackEnd.Tests
     public class ExchangerTests : IDisposable
     {
         private const string Nam = "TREM70510212";
-        private static readonly string Port = StandIn.Port(ConfigurationManager.AppSettings["ExchangerWebServiceURL"]);
         private readonly string _repository = TestData.NewFolder();
         private readonly string _prefix = DateTime.Today.ToString("yyyyMMdd") + "_" + new Random().Next(10000, 99999);
         private int _sequence;
@@ -79,7 +78,7 @@ namespace BackEnd.Tests
         public void RegistrationIsConfirmedRefusedAgainAndAnsweredFromAnotherGmf()
         {
             TestData.WriteZalveLioSettings(Settings("11111"));
-            using (new StandIn("InscrPersAssu.exe", Port, "M1", "secret00"))
+            using (new StandIn("InscrPersAssu.exe", StandIn.ExchangerPort, "M1", "secret00"))
             {
                 StartWatcher();
 
@@ -104,7 +103,7 @@ namespace BackEnd.Tests
         public void RegistrationRefusedWhenTheAnswerIsNo()
         {
             TestData.WriteZalveLioSettings(Settings("11111"));
-            using (new StandIn("InscrPersAssu.exe", Port, "M1", "secret00"))
+            using (new StandIn("InscrPersAssu.exe", StandIn.ExchangerPort, "M1", "secret00"))
             {
                 StartWatcher();
                 Assert.True(Submited(Drop('A', "11111")));
@@ -120,7 +119,7 @@ namespace BackEnd.Tests
         public void UpdateOfAnEnrolledPatientIsSubmited()
         {
             TestData.WriteZalveLioSettings(Settings("11111"));
-            using (new StandIn("InscrPersAssu.exe", Port, "M1", "secret00"))
+            using (new StandIn("InscrPersAssu.exe", StandIn.ExchangerPort, "M1", "secret00"))
             {
                 StartWatcher();
                 Assert.True(Submited(Drop('A', "11111")));
@@ -135,7 +134,7 @@ namespace BackEnd.Tests
         public void UnregistrationIsSubmitedThenRefused()
         {
             TestData.WriteZalveLioSettings(Settings("11111"));
-            using (new StandIn("InscrPersAssu.exe", Port, "M1", "secret00"))
+            using (new StandIn("InscrPersAssu.exe", StandIn.ExchangerPort, "M1", "secret00"))
             {
                 StartWatcher();
                 Assert.True(Submited(Drop('A', "11111")));
@@ -167,7 +166,7 @@ namespace BackEnd.Tests
         public void ExpiredPasswordIsRenewedBeforeTheSend()
         {
             TestData.WriteZalveLioSettings("RepositoryPath=\"" + _repository + "\" NoGMF=\"11111\" UserID=\"u1\" MachineID=\"M1\" MachinePwd=\"secret00\"");
-            using (new StandIn("InscrPersAssu.exe", Port, "M1", "secret00"))
+            using (new StandIn("InscrPersAssu.exe", StandIn.ExchangerPort, "M1", "secret00"))
             {
                 StartWatcher();
                 Assert.True(Submited(Drop('A', "11111")));
@@ -189,7 +188,7 @@ namespace BackEnd.Tests
             System.Threading.Thread.Sleep(4000);
             Assert.True(File.Exists(Path.Combine(_repository, name)));
 
-            using (new StandIn("InscrPersAssu.exe", Port, "M1", "secret00"))
+            using (new StandIn("InscrPersAssu.exe", StandIn.ExchangerPort, "M1", "secret00"))
             {
                 Assert.True(Submited(name));
             }

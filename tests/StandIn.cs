@@ -1,4 +1,5 @@
 using System;
+using System.Configuration;
 using System.Diagnostics;
 using System.IO;
 using System.Threading;
@@ -33,9 +34,16 @@ namespace BackEnd.Tests
             new Thread(() => _process.StandardError.ReadToEnd()) { IsBackground = true }.Start();
         }
 
-        public static string Port(string url)
+        /// <summary>
+        /// The port of the enrolment service address in the tests' config.
+        /// </summary>
+        public static string ExchangerPort
         {
-            return new Uri(url).Port.ToString();
+            get
+            {
+                string url = ConfigurationManager.OpenExeConfiguration(ConfigurationUserLevel.None).AppSettings.Settings["ExchangerWebServiceURL"].Value;
+                return new Uri(url).Port.ToString();
+            }
         }
 
         public void Dispose()

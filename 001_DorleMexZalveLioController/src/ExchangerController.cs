@@ -14,6 +14,12 @@ namespace DorleMex.ZalveLio.Controller
 			this.RefreshStatus();
 		}
 
+		public ExchangerController(string serviceName)
+		{
+			_serviceController = new ServiceController(serviceName);
+			this.RefreshStatus();
+		}
+
 		public ServiceStatus ServiceStatus
 		{
 			set

@@ -11,7 +11,7 @@ using Microsoft.Practices.EnterpriseLibrary.Data.Configuration;
 
 namespace DorleMex.ZalveLio.Controller
 {
-    public partial class OptionsForm : Form
+    public partial class OptionsForm : Form, System.ComponentModel.INotifyPropertyChanged
     {
         private const string TaskName = "DorleMex ZalveLio Synchronizer";
 
@@ -239,9 +239,9 @@ namespace DorleMex.ZalveLio.Controller
 
         public string DbServer
         {
-            // Reading a key the connection string lacks makes the base DbConnectionStringBuilder
-            // indexer throw ArgumentException.
-            get { return (string) _connstrBuilder["Data Source"]; }
+            // A key the connection string lacks reads as null: the binding reads it before the
+            // database settings are loaded, and when no companion config is installed.
+            get { return (string) GetConnectionStringValue("Data Source"); }
             set
             {
                 _connstrBuilder["Data Source"] = value;
@@ -251,12 +251,19 @@ namespace DorleMex.ZalveLio.Controller
 
         public string DbPath
         {
-            get { return (string) _connstrBuilder["Initial Catalog"]; }
+            get { return (string) GetConnectionStringValue("Initial Catalog"); }
             set 
             {
                 _connstrBuilder["Initial Catalog"] = value;
                 OnPropertyChanged("DbPath");
             }
+        }
+
+        private object GetConnectionStringValue(string keyword)
+        {
+            object value;
+            _connstrBuilder.TryGetValue(keyword, out value);
+            return value;
         }
 
         #endregion
@@ -265,11 +272,20 @@ namespace DorleMex.ZalveLio.Controller
 
         public event System.ComponentModel.PropertyChangedEventHandler PropertyChanged;
 
+        // Mono's bindings to a plain object follow <Property>Changed events, not PropertyChanged.
+        public event EventHandler DbServerChanged;
+        public event EventHandler DbPathChanged;
+
         protected virtual void OnPropertyChanged(string propertyName)
         {
             if(PropertyChanged != null)
             {
                 PropertyChanged(this, new System.ComponentModel.PropertyChangedEventArgs(propertyName));
+            }
+            EventHandler changed = propertyName == "DbServer" ? DbServerChanged : DbPathChanged;
+            if (changed != null)
+            {
+                changed(this, EventArgs.Empty);
             }
         }
 

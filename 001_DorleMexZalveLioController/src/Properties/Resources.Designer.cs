@@ -1,0 +1,54 @@
+namespace DorleMex.ZalveLio.Controller.Properties {
+    using System;
+    
+    
+    [global::System.CodeDom.Compiler.GeneratedCodeAttribute("System.Resources.Tools.StronglyTypedResourceBuilder", "2.0.0.0")]
+    [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
+    [global::System.Runtime.CompilerServices.CompilerGeneratedAttribute()]
+    internal class Resources {
+        
+        private static global::System.Resources.ResourceManager resourceMan;
+        
+        private static global::System.Globalization.CultureInfo resourceCulture;
+        
+        internal Resources() {
+        }
+        
+        internal static global::System.Resources.ResourceManager ResourceManager {
+            get {
+                if (object.ReferenceEquals(resourceMan, null)) {
+                    global::System.Resources.ResourceManager temp = new global::System.Resources.ResourceManager("DorleMex.ZalveLio.Controller.Properties.Resources", typeof(Resources).Assembly);
+                    resourceMan = temp;
+                }
+                return resourceMan;
+            }
+        }
+        
+        internal static global::System.Globalization.CultureInfo Culture {
+            get {
+                return resourceCulture;
+            }
+            set {
+                resourceCulture = value;
+            }
+        }
+        
+        internal static string OptionsRepoTestCaption {
+            get {
+                return ResourceManager.GetString("OptionsRepoTestCaption", resourceCulture);
+            }
+        }
+        
+        internal static string OptionsRepoTestFailure {
+            get {
+                return ResourceManager.GetString("OptionsRepoTestFailure", resourceCulture);
+            }
+        }
+        
+        internal static string OptionsRepoTestSuccess {
+            get {
+                return ResourceManager.GetString("OptionsRepoTestSuccess", resourceCulture);
+            }
+        }
+    }
+}
