@@ -41,8 +41,7 @@ namespace BackEnd.Tests
         {
             get
             {
-                string url = ConfigurationManager.OpenExeConfiguration(ConfigurationUserLevel.None).AppSettings.Settings["ExchangerWebServiceURL"].Value;
-                return new Uri(url).Port.ToString();
+                return new Uri(ConfigurationManager.AppSettings["ExchangerWebServiceURL"]).Port.ToString();
             }
         }
 

@@ -8,14 +8,12 @@ using Xunit;
 namespace BackEnd.Tests
 {
     /// <summary>
-    /// The Supervisor's watcher against the MariaDB that .ci/run starts. It runs in an application
-    /// domain of its own, as in the service: under Mono, a domain where a web service proxy was
-    /// built no longer reads its config through ConfigurationManager.
+    /// The Supervisor's watcher against the MariaDB that .ci/run starts, in an application domain
+    /// of its own whose config can point the database elsewhere.
     /// </summary>
     public class SupervisorTests
     {
-        private static readonly string ConnectionString = ConfigurationManager.OpenExeConfiguration(ConfigurationUserLevel.None)
-            .ConnectionStrings.ConnectionStrings["ZalveLio"].ConnectionString;
+        private static readonly string ConnectionString = ConfigurationManager.ConnectionStrings["ZalveLio"].ConnectionString;
 
         private static string WriteTrackingFile(string folder, string name, int patientId, bool success, string code, string message)
         {

@@ -49,7 +49,7 @@ namespace DorleMex.ZalveLio.Core
         {
             get
             {
-                return AppSetting("ExchangerWebServiceURL", _exchangerWebServiceProdURL);
+                return ConfigurationManager.AppSettings["ExchangerWebServiceURL"] ?? _exchangerWebServiceProdURL;
             }
         }
 
@@ -61,18 +61,8 @@ namespace DorleMex.ZalveLio.Core
         {
             get
             {                
-                return AppSetting("PasswordUpdaterWebServiceURL", _passwordUpdaterWebServiceProdURL);
+                return ConfigurationManager.AppSettings["PasswordUpdaterWebServiceURL"] ?? _passwordUpdaterWebServiceProdURL;
             }
-        }
-
-        /// <summary>
-        /// Reads the running program's config file itself: under Mono, ConfigurationManager.AppSettings
-        /// stops answering in an application domain of its own once a web service proxy is built.
-        /// </summary>
-        private static string AppSetting(string key, string defaultValue)
-        {
-            KeyValueConfigurationElement setting = ConfigurationManager.OpenExeConfiguration(ConfigurationUserLevel.None).AppSettings.Settings[key];
-            return setting == null ? defaultValue : setting.Value;
         }        
 
         /// <summary>

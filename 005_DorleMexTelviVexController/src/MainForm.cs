@@ -4,6 +4,7 @@ using System.Windows.Forms;
 using DorleMex.TelviVex.Core.Exceptions;
 using DorleMex.TelviVex.Core.Log;
 using DorleMex.TelviVex.Core.Patient;
+using DorleMex.ZalveLio.Controller;
 
 namespace DorleMex.TelviVex.Controller
 {
