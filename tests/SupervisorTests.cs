@@ -9,7 +9,7 @@ namespace BackEnd.Tests
 {
     /// <summary>
     /// The Supervisor's watcher against the MariaDB that .ci/run starts, in an application domain
-    /// of its own whose config can point the database elsewhere.
+    /// of its own with the Supervisor's database settings.
     /// </summary>
     public class SupervisorTests
     {
@@ -38,15 +38,16 @@ namespace BackEnd.Tests
 
         /// <summary>
         /// Runs the watcher on the repository until its Tracking folder is empty or the seconds have
-        /// passed; a file given as arriving is moved in once the watcher runs.
+        /// passed; a file given as arriving is moved in once the watcher runs. The domain's config
+        /// names the ZalveLio database, on a closed port when it is to be unreachable.
         /// </summary>
-        private static void Supervise(string repository, int seconds, string arriving = null, string config = null)
+        private static void Supervise(string repository, int seconds, string arriving = null, bool unreachable = false)
         {
-            AppDomainSetup setup = new AppDomainSetup
-            {
-                ApplicationBase = AppDomain.CurrentDomain.BaseDirectory,
-                ConfigurationFile = config ?? AppDomain.CurrentDomain.SetupInformation.ConfigurationFile
-            };
+            string config = Path.Combine(TestData.NewFolder(), "supervisor.config");
+            string text = File.ReadAllText(AppDomain.CurrentDomain.SetupInformation.ConfigurationFile)
+                .Replace("defaultDatabase=\"TelviVex\"", "defaultDatabase=\"ZalveLio\"");
+            File.WriteAllText(config, unreachable ? text.Replace("Data Source=localhost;", "Data Source=localhost;Port=1;") : text);
+            AppDomainSetup setup = new AppDomainSetup { ApplicationBase = AppDomain.CurrentDomain.BaseDirectory, ConfigurationFile = config };
             AppDomain domain = AppDomain.CreateDomain("supervisor", null, setup);
             domain.SetData("repository", repository);
             domain.SetData("seconds", seconds);
@@ -95,11 +96,7 @@ namespace BackEnd.Tests
             string repository = TestData.NewFolder();
             int patient = new Random().Next(100000, int.MaxValue);
             string file = WriteTrackingFile(Path.Combine(repository, "Tracking"), "T20241215_000003_S.xml", patient, true, "", "");
-            string config = Path.Combine(TestData.NewFolder(), "unreachable.config");
-            File.WriteAllText(config, File.ReadAllText(AppDomain.CurrentDomain.SetupInformation.ConfigurationFile)
-                .Replace("Data Source=localhost;", "Data Source=localhost;Port=1;"));
-
-            Supervise(repository, 4, null, config);
+            Supervise(repository, 4, null, true);
 
             Assert.True(File.Exists(file));
             Assert.Null(Query("SELECT statut FROM inscriptiongmf WHERE id_patient = @id", patient));

@@ -17,6 +17,16 @@ namespace Microsoft.Practices.EnterpriseLibrary.Data
             _factory = factory;
         }
 
+        /// <summary>
+        /// A new connection to the database, not yet open.
+        /// </summary>
+        public DbConnection CreateConnection()
+        {
+            DbConnection connection = _factory.CreateConnection();
+            connection.ConnectionString = _connectionString;
+            return connection;
+        }
+
         public DbCommand GetSqlStringCommand(string query)
         {
             DbCommand command = _factory.CreateCommand();
@@ -41,13 +51,22 @@ namespace Microsoft.Practices.EnterpriseLibrary.Data
         /// </summary>
         public int ExecuteNonQuery(DbCommand command)
         {
-            using (DbConnection connection = _factory.CreateConnection())
+            using (DbConnection connection = CreateConnection())
             {
-                connection.ConnectionString = _connectionString;
                 connection.Open();
                 command.Connection = connection;
                 return command.ExecuteNonQuery();
             }
+        }
+
+        /// <summary>
+        /// Runs the command in the transaction, on the transaction's connection.
+        /// </summary>
+        public int ExecuteNonQuery(DbCommand command, DbTransaction transaction)
+        {
+            command.Connection = transaction.Connection;
+            command.Transaction = transaction;
+            return command.ExecuteNonQuery();
         }
     }
 }
