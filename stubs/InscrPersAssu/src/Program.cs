@@ -1,7 +1,7 @@
 // Stand-in for the ministry's enrolment web service (InscrPersAssu.asmx) and its machine-password
 // service (ChangMotpsIdMachin.asmx), for running and testing here. It listens on 127.0.0.1 at the
 // port given at its start and accepts the machine id and password given there, by HTTP Basic
-// authentication. It keeps each GMF's patients, pending or enrolled, in memory.
+// authentication (401 otherwise). It keeps each GMF's patients, pending or enrolled, in memory.
 //
 //     mono InscrPersAssu.exe <port> <machine id> <machine password>
 using System;
@@ -34,7 +34,6 @@ namespace InscrPersAssu
 
             HttpListener listener = new HttpListener();
             listener.Prefixes.Add("http://127.0.0.1:" + args[0] + "/");
-            listener.AuthenticationSchemes = AuthenticationSchemes.Basic;
             listener.Start();
             Console.WriteLine("Listening on http://127.0.0.1:" + args[0] + "/");
 
@@ -55,8 +54,14 @@ namespace InscrPersAssu
 
         private static void Handle(HttpListenerContext context)
         {
-            HttpListenerBasicIdentity identity = context.User == null ? null : context.User.Identity as HttpListenerBasicIdentity;
-            if (identity == null || identity.Name != _machineId || identity.Password != _machinePassword)
+            // The whole request is read before any answer, a refusal included, so that the client
+            // is never cut off while it sends.
+            MemoryStream body = new MemoryStream();
+            context.Request.InputStream.CopyTo(body);
+            body.Position = 0;
+
+            string credentials = "Basic " + Convert.ToBase64String(Encoding.UTF8.GetBytes(_machineId + ":" + _machinePassword));
+            if (context.Request.Headers["Authorization"] != credentials)
             {
                 context.Response.AddHeader("WWW-Authenticate", "Basic realm=\"InscrPersAssu\"");
                 Reply(context.Response, 401, "text/plain", Encoding.UTF8.GetBytes("Identifiant machine refusé."));
@@ -65,9 +70,6 @@ namespace InscrPersAssu
 
             byte[] envelope;
             XmlDocument document = null;
-            MemoryStream body = new MemoryStream();
-            context.Request.InputStream.CopyTo(body);
-            body.Position = 0;
             if (context.Request.ContentType != null && context.Request.ContentType.StartsWith(DimeRecord.ContentType))
             {
                 List<DimeRecord> records = DimeRecord.Read(body);
@@ -197,6 +199,9 @@ namespace InscrPersAssu
         private static void Reply(HttpListenerResponse response, int status, string contentType, byte[] body)
         {
             response.StatusCode = status;
+            // One request a connection: a client never reuses a connection to a stand-in that a
+            // test has since restarted.
+            response.KeepAlive = false;
             response.ContentType = contentType;
             response.ContentLength64 = body.Length;
             response.OutputStream.Write(body, 0, body.Length);

@@ -57,6 +57,7 @@ namespace PMISBridge
                     body = Encoding.UTF8.GetBytes(ex.Message);
                 }
                 context.Response.StatusCode = status;
+                context.Response.KeepAlive = false;
                 context.Response.ContentType = status == 200 ? "text/xml; charset=utf-8" : "text/plain";
                 context.Response.ContentLength64 = body.Length;
                 context.Response.OutputStream.Write(body, 0, body.Length);
