@@ -9,9 +9,8 @@ namespace DorleMex.ZalveLio.Controller
 		private ServiceStatus _serviceStatus;
 
 		public ExchangerController()
+			: this("DorleMex.ZalveLio.Exchanger")
 		{
-			_serviceController = new ServiceController("DorleMex.ZalveLio.Exchanger");
-			this.RefreshStatus();
 		}
 
 		public ExchangerController(string serviceName)

@@ -1,5 +1,4 @@
 using System.IO;
-using System.Threading;
 using DorleMex.TelviVex.Core.Exceptions;
 using DorleMex.TelviVex.Core.Log;
 using DorleMex.TelviVex.Core.Prescription;
@@ -11,49 +10,23 @@ namespace DorleMex.TelviVex.Exchanger
     /// Queues the prescription request files of the source folder and, on a thread of its own,
     /// fetches each one's prescriptions from TelviVex and stores them in the database.
     /// </summary>
-    public class DataReceiver
+    public class DataReceiver : QueueWorker
     {
-        private const int RetryInterval = 3000;
-
-        private readonly ManualResetEvent _stopEvent = new ManualResetEvent(false);
         private ReceptionFileList _receptionFileList;
         private ReceptionFileWatcher _receptionFileWatcher;
-        private Thread _receiverThread;
 
-        /// <summary>
-        /// A missing source folder or settings file raises its exception here.
-        /// </summary>
-        public void Start()
+        protected override object OpenQueue()
         {
             _receptionFileList = new ReceptionFileList();
             _receptionFileWatcher = new ReceptionFileWatcher(_receptionFileList);
-            _receiverThread = new Thread(ReceiveFiles);
-            _receiverThread.Start();
-        }
-
-        public void Stop()
-        {
-            _stopEvent.Set();
-            _receiverThread.Join();
-        }
-
-        private void ReceiveFiles()
-        {
-            do
-            {
-                // The watcher locks the list while it adds to it.
-                lock (_receptionFileList)
-                {
-                    ReceiveQueuedFiles();
-                }
-            } while (!_stopEvent.WaitOne(RetryInterval));
+            return _receptionFileList;
         }
 
         /// <summary>
         /// A refusal or a failed insert rejects the file; when TelviVex or the database can't be
         /// reached the head stays for the next round.
         /// </summary>
-        private void ReceiveQueuedFiles()
+        protected override void HandleQueuedFiles()
         {
             ReceptionFile receptionFile;
             while ((receptionFile = _receptionFileList.Peek()) != null)
