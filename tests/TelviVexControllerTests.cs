@@ -26,10 +26,7 @@ namespace BackEnd.Tests
 
         public TelviVexControllerTests()
         {
-            // The proxy's address setting, pointed at the stand-in the tests start.
-            DorleMex.TelviVex.Core.Properties.Settings.Default["DorleMex_TelviVex_Core_TelviVex_Exchanger_PMISBridge"] = "http://127.0.0.1:" + Port + "/PMISBridge.asmx";
-            TestData.WriteTelviVexSettings("PatientSourcePath=\"" + _patients + "\" PrescriptionSourcePath=\"" + _requests
-                + "\" UserName=\"clinique\" Password=\"motdepasse\" ClinicID=\"C1\"");
+            TestData.WriteTelviVexSettingsForStandIn(_patients, _requests);
         }
 
         internal static StandIn StartPmisBridge()

@@ -23,9 +23,7 @@ namespace BackEnd.Tests
 
         public TelviVexExchangerTests()
         {
-            DorleMex.TelviVex.Core.Properties.Settings.Default["DorleMex_TelviVex_Core_TelviVex_Exchanger_PMISBridge"] = "http://127.0.0.1:" + TelviVexControllerTests.Port + "/PMISBridge.asmx";
-            TestData.WriteTelviVexSettings("PatientSourcePath=\"" + _patients + "\" PrescriptionSourcePath=\"" + _requests
-                + "\" UserName=\"clinique\" Password=\"motdepasse\" ClinicID=\"C1\"");
+            TestData.WriteTelviVexSettingsForStandIn(_patients, _requests);
         }
 
         /// <summary>

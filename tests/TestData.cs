@@ -25,6 +25,17 @@ namespace BackEnd.Tests
         }
 
         /// <summary>
+        /// TelviVex's settings with the two source folders and the credentials that the PMISBridge
+        /// stand-in accepts, and the proxy's address setting pointed at the stand-in.
+        /// </summary>
+        public static void WriteTelviVexSettingsForStandIn(string patients, string requests)
+        {
+            DorleMex.TelviVex.Core.Properties.Settings.Default["DorleMex_TelviVex_Core_TelviVex_Exchanger_PMISBridge"] = "http://127.0.0.1:" + TelviVexControllerTests.Port + "/PMISBridge.asmx";
+            WriteTelviVexSettings("PatientSourcePath=\"" + patients + "\" PrescriptionSourcePath=\"" + requests
+                + "\" UserName=\"clinique\" Password=\"motdepasse\" ClinicID=\"C1\"");
+        }
+
+        /// <summary>
         /// A new empty folder under the temporary folder.
         /// </summary>
         public static string NewFolder()
