@@ -10,7 +10,7 @@ namespace DorleMex.ZalveLio.Controller
         {
             Application.EnableVisualStyles();
             Application.SetCompatibleTextRenderingDefault(false);
-            Application.Run(new OptionsForm());
+            new OptionsForm().ShowDialog();
         }
     }
 }
