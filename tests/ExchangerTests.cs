@@ -116,6 +116,22 @@ namespace BackEnd.Tests
         }
 
         [Fact]
+        public void RegistrationWhoseConfirmationIsRefusedIsRejected()
+        {
+            // The file enrols the patient in another GMF than the settings' one, which is the GMF
+            // the confirmation names.
+            TestData.WriteZalveLioSettings(Settings("11111"));
+            using (new StandIn("InscrPersAssu.exe", StandIn.ExchangerPort, "M1", "secret00"))
+            {
+                StartWatcher();
+                string unconfirmed = Drop('A', "33333");
+                Assert.True(Rejected(unconfirmed));
+                Assert.False(Tracking(unconfirmed).Success);
+                Assert.Equal("0020", Tracking(unconfirmed).MsgCode);
+            }
+        }
+
+        [Fact]
         public void UpdateOfAnEnrolledPatientIsSubmited()
         {
             TestData.WriteZalveLioSettings(Settings("11111"));

@@ -40,11 +40,11 @@ namespace DorleMex.ZalveLio.Core
 
         /// <summary>
         /// A patient can be identified either by NAM or by first name plus parent NAM. A null field
-        /// compares unequal to the empty string and so counts as present.
+        /// counts as absent, as an empty one does.
         /// </summary>
         public bool Valid()
         {
-            return (Nam != string.Empty) || (FirstName != string.Empty && ParentNam != string.Empty);
+            return !string.IsNullOrEmpty(Nam) || (!string.IsNullOrEmpty(FirstName) && !string.IsNullOrEmpty(ParentNam));
         }
     }
 }

@@ -32,19 +32,22 @@ namespace DorleMex.ZalveLio.Core.Synchronization
         /// </summary>
         private static void SaveAttachment(Stream attachment, string filePath)
         {
-            FileStream fileStream = new FileStream(filePath, FileMode.Create);
-            BinaryReader binaryReader = new BinaryReader(attachment);
-            BinaryWriter binaryWriter = new BinaryWriter(fileStream);
-
-            int bufferSize = 4096;
-            byte[] buffer = new byte[bufferSize];
-            int count = 0;
-            while ((count = binaryReader.Read(buffer, 0, bufferSize)) > 0)
+            // The file is closed even when the copy fails midway.
+            using (FileStream fileStream = new FileStream(filePath, FileMode.Create))
             {
-                binaryWriter.Write(buffer, 0, count);
+                BinaryReader binaryReader = new BinaryReader(attachment);
+                BinaryWriter binaryWriter = new BinaryWriter(fileStream);
+
+                int bufferSize = 4096;
+                byte[] buffer = new byte[bufferSize];
+                int count = 0;
+                while ((count = binaryReader.Read(buffer, 0, bufferSize)) > 0)
+                {
+                    binaryWriter.Write(buffer, 0, count);
+                }
+                binaryReader.Close();
+                binaryWriter.Close();
             }
-            binaryReader.Close();
-            binaryWriter.Close();
         }
 
         public static string Receive()
@@ -68,12 +71,15 @@ namespace DorleMex.ZalveLio.Core.Synchronization
                 // is its error message and is raised as PatientListReceiverException.
                 if (response == string.Empty)
                 {
-                    // With no attachment nothing is written, yet the returned path and the log
-                    // entry still name the file.
+                    // With no attachment nothing is written, and that is a failure too.
                     if (client.ResponseSoapContext.Attachments.Count > 0)
                     {
                         Stream attachment = client.ResponseSoapContext.Attachments[0].Stream;
                         SaveAttachment(attachment, outputPath);
+                    }
+                    else
+                    {
+                        throw new PatientListReceiverException(response);
                     }
                     // The configuration is written back only after a successful reply.
                     cfm.Serialize();

@@ -82,9 +82,17 @@ namespace DorleMex.ZalveLio.Core.Transmission
 						RegistrationConfirmer confirmer = new RegistrationConfirmer(_metadata.PatientInfo);
 						TransmissionFeedback confirmFb = confirmer.Confirm();
 						// Tracking is saved from the confirmation's feedback, not from the
-						// registration feedback.
+						// registration feedback; a refused confirmation cancels the enrolment, so
+						// the file is rejected.
 						TrackingFile.Save(_metadata, confirmFb, _config.RepositoryPath);
-						MoveToSubmited();
+						if (confirmFb.Result == FeedbackResult.Success)
+						{
+							MoveToSubmited();
+						}
+						else
+						{
+							TransmissionFile.Reject(_metadata.FilePath);
+						}
 						break;
 				}
 			}

@@ -76,10 +76,9 @@ namespace DorleMex.ZalveLio.Core.Transmission {
 			// The six digits become an int, so leading zeros are dropped: "000002" gives 2.
 			int.TryParse(match.Groups["SEQUENCE"].Value, out _sequenceNumber);
 			// extract request type infos from filename
-			switch (match.Groups["TYPE"].Value) {
-					// The match ignores case, but these labels compare exactly, so a lowercase
-					// letter such as "_a.xml" matches none of them and the request stays at the
-					// enum default.
+			// The match ignores case, so the letter is upper-cased first: "_a.xml" is a
+			// registration too.
+			switch (match.Groups["TYPE"].Value.ToUpper()) {
 					case "A" :
 						_request = TransmissionFileRequest.Registration;
 						break;

@@ -1,4 +1,5 @@
 using System.IO;
+using System.Text;
 using System.Xml;
 using System.Web.Services.Protocols;
 using Microsoft.Web.Services;
@@ -62,8 +63,7 @@ namespace DorleMex.ZalveLio.Core.Transmission
 
         protected void AttachMemoryStream(SoapContext soapContext, MemoryStream memoryStream)
         {
-            // The media type says utf-16, which fits XmlDocument.Save to a MemoryStream with no
-            // explicit encoding.
+            // The media type says utf-16, which fits the UTF-16 writer of RemoveMetadataNode.
             DimeAttachment attachment = new DimeAttachment("text/xml; charset=utf-16", TypeFormatEnum.MediaType, memoryStream);
             // Clearing first keeps only one attachment on a context that is reused when
             // resubmitting.
@@ -85,7 +85,8 @@ namespace DorleMex.ZalveLio.Core.Transmission
 
         /// <summary>
         /// Sends the file without its metadata element and with any pending answer added. The file
-        /// on disk is not changed. SelectSingleNode returning null makes RemoveChild throw.
+        /// on disk is not changed. SelectSingleNode returning null makes RemoveChild throw. The
+        /// stream is left at its start, ready to be attached.
         /// </summary>
         protected void RemoveMetadataNode(MemoryStream memoryStream)
         {
@@ -94,7 +95,8 @@ namespace DorleMex.ZalveLio.Core.Transmission
             XmlElement docElement = xmlDoc.DocumentElement;
             docElement.RemoveChild(docElement.SelectSingleNode("metadata"));
             HandleAnswer(xmlDoc);
-            xmlDoc.Save(memoryStream);
+            xmlDoc.Save(new XmlTextWriter(memoryStream, Encoding.Unicode));
+            memoryStream.Position = 0;
         }
 
         protected abstract XmlNode CreateAnswerNode(XmlDocument xmlDoc);

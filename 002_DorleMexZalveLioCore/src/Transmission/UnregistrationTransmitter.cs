@@ -74,7 +74,7 @@ namespace DorleMex.ZalveLio.Core.Transmission
             {
                 // Only WebException is rewrapped, and only its message is kept. SOAP faults and
                 // other exceptions pass through unchanged.
-                throw new WebServiceException(LogCategory.Transmission, LogEvent.Registration, ex.Message);
+                throw new WebServiceException(LogCategory.Transmission, LogEvent.Unregistration, ex.Message);
             }
         }
 

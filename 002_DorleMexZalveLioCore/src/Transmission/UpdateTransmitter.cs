@@ -95,7 +95,7 @@ namespace DorleMex.ZalveLio.Core.Transmission
             {
                 // Only WebException is rewrapped, keeping just its message. Other exceptions pass
                 // through unchanged.
-                throw new WebServiceException(LogCategory.Transmission, LogEvent.Registration, ex.Message);
+                throw new WebServiceException(LogCategory.Transmission, LogEvent.Update, ex.Message);
             }
         }
 

@@ -83,12 +83,11 @@ namespace Microsoft.Web.Services
             return new DimeWebResponse(response, reply[0].Data);
         }
 
+        /// <summary>
+        /// The attachment's content, read from the stream's current position.
+        /// </summary>
         private static byte[] ReadAll(Stream stream)
         {
-            if (stream.CanSeek)
-            {
-                stream.Position = 0;
-            }
             MemoryStream copy = new MemoryStream();
             stream.CopyTo(copy);
             return copy.ToArray();
