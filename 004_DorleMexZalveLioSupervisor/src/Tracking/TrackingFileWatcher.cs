@@ -36,12 +36,18 @@ namespace DorleMex.ZalveLio.Supervisor.Tracking
 
 		/// <summary>
 		/// Removes the queue head and deletes its file. Callers have just handled that head through
-		/// Peek.
+		/// Peek. The head is gone from the queue even when its file can't be deleted, so that
+		/// failure is only logged and no retry of a missing head follows.
 		/// </summary>
 		private void DequeueList()
 		{
 			TrackingFile trackingFile = _trackingFileList.Dequeue();
-			File.Delete(trackingFile.FilePath);
+			try {
+				File.Delete(trackingFile.FilePath);
+			}
+			catch {
+				EventLogger.AddError(Settings.Default.LogSourceName, "Fichier inaccessible : " + trackingFile.FileName + ".");
+			}
 		}
 
 		private bool EnqueueFile(string filePath) {
