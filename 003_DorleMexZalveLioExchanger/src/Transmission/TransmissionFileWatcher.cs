@@ -74,8 +74,12 @@ namespace DorleMex.ZalveLio.Exchanger.Transmission
                 }
                 catch
                 {
-                    // Any exception while queuing rejects the file.
-                    TransmissionFile.Reject(e.FullPath);
+                    // Any exception while queuing rejects the file, unless the watcher was stopped
+                    // meanwhile: the file then stays for the next start.
+                    if (_transmissionFileList != null)
+                    {
+                        TransmissionFile.Reject(e.FullPath);
+                    }
                 }
             }
         }
