@@ -63,7 +63,8 @@ namespace DorleMex.ZalveLio.Supervisor.Tracking
 
 		/// <summary>
 		/// A file still being written fails the exclusive-access check. It gets one retry after 4
-		/// seconds and is then dropped with only a log entry. Any other error deletes the file.
+		/// seconds and is then dropped with only a log entry. Any other error deletes the file while
+		/// the watcher runs.
 		/// </summary>
 		private void fileSystemWatcher_Created(object sender, FileSystemEventArgs e)
 		{
@@ -78,8 +79,12 @@ namespace DorleMex.ZalveLio.Supervisor.Tracking
 					}
 				}
 				catch {
-					EventLogger.AddError(Settings.Default.LogSourceName, "Ficher de suivi erroné : " + e.Name + ".");
-					File.Delete(e.FullPath);
+					// A stop during the retry leaves the list null: the file then stays for the
+					// next start.
+					if (_trackingFileList != null) {
+						EventLogger.AddError(Settings.Default.LogSourceName, "Ficher de suivi erroné : " + e.Name + ".");
+						File.Delete(e.FullPath);
+					}
 				}
 			}
 		}
