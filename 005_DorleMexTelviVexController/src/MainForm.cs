@@ -301,6 +301,7 @@ namespace DorleMex.TelviVex.Controller
         private void refreshButton_Click(object sender, EventArgs e)
         {
             _transmitterController.RefreshStatus();
+            _receiverController.RefreshStatus();
             RefreshDataGrid();
         }
 
