@@ -77,21 +77,23 @@ namespace DorleMex.ZalveLio.Controller
 
         private Task GetTask(string taskName)
         {
-            ScheduledTasks tasks = new ScheduledTasks();
-
-            Task result = null;
-            // Task Scheduler 1.0 lists tasks by their .job file names. The comparison is
-            // case-sensitive, and the method returns null when nothing matches.
-            string expectedTaskName = string.Format("{0}.job", taskName);
-            string[] tasknames = tasks.GetTaskNames();
-            foreach(string name in tasknames)
+            // The scheduler is released once the task is opened; the task is closed by its user.
+            using (ScheduledTasks tasks = new ScheduledTasks())
             {
-                if(expectedTaskName == name)
+                Task result = null;
+                // Task Scheduler 1.0 lists tasks by their .job file names. The comparison is
+                // case-sensitive, and the method returns null when nothing matches.
+                string expectedTaskName = string.Format("{0}.job", taskName);
+                string[] tasknames = tasks.GetTaskNames();
+                foreach(string name in tasknames)
                 {
-                    result = tasks.OpenTask(name);
+                    if(expectedTaskName == name)
+                    {
+                        result = tasks.OpenTask(name);
+                    }
                 }
+                return result;
             }
-            return result;
         }
 
         private void LoadDatabaseSettings()
@@ -299,6 +301,7 @@ namespace DorleMex.ZalveLio.Controller
                 syncTask.DisplayPropertySheet(Task.PropPages.Schedule);
                 // Only Save persists what was changed in the property sheet.
                 syncTask.Save();
+                syncTask.Close();
             }
             else
             {

@@ -5,7 +5,7 @@ using System.IO;
 
 namespace TaskScheduler
 {
-    public class ScheduledTasks
+    public class ScheduledTasks : IDisposable
     {
         internal static string Folder
         {
@@ -27,6 +27,13 @@ namespace TaskScheduler
         public Task OpenTask(string name)
         {
             return new Task(Path.Combine(Folder, name));
+        }
+
+        /// <summary>
+        /// Nothing to release: the folder is read on each call.
+        /// </summary>
+        public void Dispose()
+        {
         }
     }
 }

@@ -45,5 +45,12 @@ namespace TaskScheduler
         {
             File.WriteAllText(_path, _schedule);
         }
+
+        /// <summary>
+        /// Nothing to release: the file is read at the opening and written by Save.
+        /// </summary>
+        public void Close()
+        {
+        }
     }
 }
