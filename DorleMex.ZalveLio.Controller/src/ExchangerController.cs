@@ -1,5 +1,6 @@
 using System;
 using System.ServiceProcess;
+using DorleMex.ZalveLio.Core;
 
 namespace DorleMex.ZalveLio.Controller
 {
@@ -9,7 +10,7 @@ namespace DorleMex.ZalveLio.Controller
 		private ServiceStatus _serviceStatus;
 
 		public ExchangerController()
-			: this("DorleMex.ZalveLio.Exchanger")
+			: this(Constants.ServiceName)
 		{
 		}
 

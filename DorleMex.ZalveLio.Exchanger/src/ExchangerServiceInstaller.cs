@@ -1,6 +1,7 @@
 using System.Configuration.Install;
 using System.ComponentModel;
 using System.ServiceProcess;
+using DorleMex.ZalveLio.Core;
 
 namespace DorleMex.ZalveLio.Exchanger
 {
@@ -16,7 +17,7 @@ namespace DorleMex.ZalveLio.Exchanger
 
             InitializeComponent();
             // Set after InitializeComponent, so this name overrides the one assigned there.
-            serviceInstaller.ServiceName = "DorleMex.ZalveLio.Exchanger";
+            serviceInstaller.ServiceName = Constants.ServiceName;
         }
 
         protected override void Dispose(bool disposing)

@@ -18,9 +18,7 @@ namespace DorleMex.ZalveLio.Core.Configuration
         /// </summary>
         public ConfigurationFileManager()
         {
-            // The file name repeats Constants.ConfigurationFileName, so a change to one must be
-            // made to the other.
-            this._configurationFilePath = Path.Combine(LocalStorage.Instance.ConfigurationLocation, "AppSettings.xml");
+            this._configurationFilePath = Path.Combine(LocalStorage.Instance.ConfigurationLocation, Constants.ConfigurationFileName);
             this.Deserialize();
         }
 

@@ -14,7 +14,7 @@ namespace DorleMex.ZalveLio.Core.Synchronization
         {
             // The trailing backslash keeps the value a folder path, so Directory.Exists and
             // Path.Combine treat it as the folder itself.
-            string path = Path.Combine(repositoryPath, @"Synchronization\");
+            string path = Path.Combine(repositoryPath, Constants.SynchronizationPath);
             if (!Directory.Exists(path))
             {
                 Directory.CreateDirectory(path);

@@ -10,7 +10,7 @@ namespace DorleMex.ZalveLio.Core.Transmission
         {
             switch (feedback.Code)
             {
-                case "0012":
+                case Constants.ExistingPreregistrationErrorCode:
                     RegistrationCanceller cp = new RegistrationCanceller(metadata.PatientInfo);
                     cp.Cancel();
                     break;

@@ -124,7 +124,7 @@ namespace DorleMex.ZalveLio.Core.Transmission
 
             doc.AppendChild(root);
 
-            string path = Path.Combine(repositoryPath, @"Tracking\");
+            string path = Path.Combine(repositoryPath, Constants.TrackingPath);
             if (!Directory.Exists(path))
             {
                 Directory.CreateDirectory(path);
@@ -158,7 +158,7 @@ namespace DorleMex.ZalveLio.Core.Transmission
             string fileName = Path.GetFileName(filePath);
             // Same pattern as TransmissionFile.ValidFileName with a leading "T": date, six-digit
             // sequence, type A, M or S. The unescaped dot matches any character.
-            Regex rgx = new Regex(@"^T(?<YEAR>[0-9]{4})(?<MONTH>[0-9]{2})(?<DAY>[0-9]{2})_(?<SEQUENCE>[0-9]{6})_(?<TYPE>[AMS]).xml$", RegexOptions.IgnoreCase);
+            Regex rgx = new Regex(Constants.TrackingFileRegex, RegexOptions.IgnoreCase);
             return rgx.IsMatch(fileName);
         }
     }

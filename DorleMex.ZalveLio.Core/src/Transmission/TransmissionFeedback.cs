@@ -24,7 +24,7 @@ namespace DorleMex.ZalveLio.Core.Transmission
 
             // Expects content such as "GM-0012 : description". If it does not match, Code and
             // Description are empty strings.
-            Regex rgx = new Regex(@"^GM-(?<CODE>[0-9]{4}) : (?<DESCRIPTION>.*)$", RegexOptions.IgnoreCase);
+            Regex rgx = new Regex(Constants.TransmissionFeedbackRegex, RegexOptions.IgnoreCase);
             Match match = rgx.Match(el.SelectSingleNode("MESSAGE/CONTENU").InnerText);
             _code = match.Groups["CODE"].Value;
             _description = match.Groups["DESCRIPTION"].Value;

@@ -42,7 +42,7 @@ namespace DorleMex.ZalveLio.Core.Transmission
         public static bool ValidFileName(string filePath)
         {
             string fileName = Path.GetFileName(filePath);
-            Regex rgx = new Regex(@"^(?<YEAR>[0-9]{4})(?<MONTH>[0-9]{2})(?<DAY>[0-9]{2})_(?<SEQUENCE>[0-9]{6})_(?<TYPE>[AMS]).xml$", RegexOptions.IgnoreCase);
+            Regex rgx = new Regex(Constants.TransmissionFileRegex, RegexOptions.IgnoreCase);
             return rgx.IsMatch(fileName);
         }
 

@@ -61,7 +61,7 @@ namespace DorleMex.ZalveLio.Core.Transmission {
 			// construct filename;
 			_fileName = Path.GetFileName(_filePath);
 			// extract date sequence infos from filename
-			Regex rx = new Regex(@"^(?<YEAR>[0-9]{4})(?<MONTH>[0-9]{2})(?<DAY>[0-9]{2})_(?<SEQUENCE>[0-9]{6})_(?<TYPE>[AMS]).xml$", RegexOptions.IgnoreCase);
+			Regex rx = new Regex(Constants.TransmissionFileRegex, RegexOptions.IgnoreCase);
 			Match match = rx.Match(_fileName);
 			// A name that does not match the pattern leaves every group empty, TryParse yields 0,
 			// and the DateTime built below then fails, as does an impossible date: both give a

@@ -2,6 +2,7 @@ using System.Collections.Generic;
 using System.IO;
 using System.Threading;
 using System.Xml;
+using DorleMex.ZalveLio.Core;
 using DorleMex.ZalveLio.Core.Log;
 using DorleMex.ZalveLio.Core.Transmission;
 using DorleMex.ZalveLio.Supervisor.Properties;
@@ -23,7 +24,7 @@ namespace DorleMex.ZalveLio.Supervisor.Tracking
 			}
 
 			_repositoryPath = repositoryPath;
-			_trackingPath = Path.Combine(_repositoryPath, @"Tracking\");
+			_trackingPath = Path.Combine(_repositoryPath, Constants.TrackingPath);
 
 			if (!Directory.Exists(_trackingPath)) Directory.CreateDirectory(_trackingPath);
 			_queue = new Queue<TrackingFile>();
