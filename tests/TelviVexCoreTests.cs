@@ -39,7 +39,7 @@ namespace BackEnd.Tests
             string detail = Guid.NewGuid().ToString("N");
 
             SystemActivityLog.Append(LogStatus.Warning, detail);
-            TransmissionActivityLog.Append(LogStatus.Info, TransmissionFileEvent.Delete, detail, "patient.xml", "TREM70510212", 7);
+            TransmissionActivityLog.Append(LogStatus.Information, TransmissionFileEvent.Delete, detail, "patient.xml", "TREM70510212", 7);
             ReceptionActivityLog.Append(LogStatus.Error, 3, detail, "request.xml", "TREM70510212");
 
             SystemActivityLogDataSet system = new SystemActivityLogDataSet();
@@ -50,7 +50,7 @@ namespace BackEnd.Tests
             TransmissionActivityLog.FillDataSet(ref transmission, DateTime.Today);
             System.Data.DataRow sent = Row(transmission, "Detail", detail);
             Assert.Equal((int)LogStatus.Information, sent["StatusId"]);
-            Assert.Equal((int)TransmissionFileEvent.Removed, sent["EventId"]);
+            Assert.Equal((int)TransmissionFileEvent.Delete, sent["EventId"]);
             Assert.Equal(7, sent["TransactionID"]);
 
             ReceptionActivityLogDataSet reception = new ReceptionActivityLogDataSet();

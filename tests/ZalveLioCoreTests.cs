@@ -96,7 +96,7 @@ namespace BackEnd.Tests
         public void ActivityLogAppendIsReadByFillDataSet()
         {
             string reference = Guid.NewGuid().ToString("N");
-            ActivityLog.Append(LogStatus.Erreur, LogCategory.Soumission, LogEvent.Confirmation, "Confirmation refusée.", reference);
+            ActivityLog.Append(LogStatus.Error, LogCategory.Transmission, LogEvent.Confirmation, "Confirmation refusée.", reference);
 
             ActivityLogDataSet dataSet = new ActivityLogDataSet();
             ActivityLog.FillDataSet(ref dataSet, DateTime.Today);

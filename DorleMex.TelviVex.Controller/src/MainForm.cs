@@ -470,7 +470,7 @@ namespace DorleMex.TelviVex.Controller
                         e.Value = "Erreur";
                         break;
 
-                    case LogStatus.Info:
+                    case LogStatus.Information:
                         e.Value = "Information";
                         break;
                 }
@@ -493,7 +493,7 @@ namespace DorleMex.TelviVex.Controller
                         e.Value = "Erreur";
                         break;
 
-                    case LogStatus.Info:
+                    case LogStatus.Information:
                         e.Value = "Information";
                         break;
                 }
@@ -505,15 +505,15 @@ namespace DorleMex.TelviVex.Controller
 
                 switch (transmissionFileEvent)
                 {
-                    case TransmissionFileEvent.Added:
+                    case TransmissionFileEvent.Insert:
                         e.Value = "Ajout";
                         break;
 
-                    case TransmissionFileEvent.Updated:
+                    case TransmissionFileEvent.Update:
                         e.Value = "Mise à jour";
                         break;
 
-                    case TransmissionFileEvent.Removed:
+                    case TransmissionFileEvent.Delete:
                         e.Value = "Suppression";
                         break;
 
@@ -553,7 +553,7 @@ namespace DorleMex.TelviVex.Controller
                         e.Value = "Erreur";
                         break;
 
-                    case LogStatus.Info:
+                    case LogStatus.Information:
                         e.Value = "Information";
                         break;
                 }

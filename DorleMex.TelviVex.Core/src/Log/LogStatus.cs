@@ -1,13 +1,12 @@
 namespace DorleMex.TelviVex.Core.Log
 {
     /// <summary>
-    /// Severity of a log entry; Info is another name of Information.
+    /// Severity of a log entry.
     /// </summary>
     public enum LogStatus
     {
         Information,
         Warning,
-        Error,
-        Info = Information
+        Error
     }
 }

@@ -1,8 +1,7 @@
 namespace DorleMex.ZalveLio.Core.Log
 {
     /// <summary>
-    /// Part of the program an activity log entry comes from; Soumission is another name of
-    /// Transmission.
+    /// Part of the program an activity log entry comes from.
     /// </summary>
     public enum LogCategory
     {
@@ -10,7 +9,6 @@ namespace DorleMex.ZalveLio.Core.Log
         System,
         Transmission,
         Synchronization,
-        Password,
-        Soumission = Transmission
+        Password
     }
 }

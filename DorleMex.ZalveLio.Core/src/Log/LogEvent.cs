@@ -13,6 +13,6 @@ namespace DorleMex.ZalveLio.Core.Log
         Unregistration,
         Reception,
         Debugging,
-        Soumission_FLL_Fichier_inaccessible_CyberRESA_Interne
+        InaccessibleFile
     }
 }

@@ -1,13 +1,12 @@
 namespace DorleMex.ZalveLio.Core.Log
 {
     /// <summary>
-    /// Severity of an activity log entry; Erreur is another name of Error.
+    /// Severity of an activity log entry.
     /// </summary>
     public enum LogStatus
     {
         Information,
         Alert,
-        Error,
-        Erreur = Error
+        Error
     }
 }

@@ -65,8 +65,8 @@ namespace DorleMex.ZalveLio.Exchanger.Transmission
                         {
                             ActivityLog.Append(
                                 LogStatus.Alert,
-                                LogCategory.Soumission,
-                                LogEvent.Soumission_FLL_Fichier_inaccessible_CyberRESA_Interne,
+                                LogCategory.Transmission,
+                                LogEvent.InaccessibleFile,
                                 "Fichier inaccessible.",
                                 e.Name);
                         }
@@ -103,7 +103,7 @@ namespace DorleMex.ZalveLio.Exchanger.Transmission
                         TransmitNextFile();
                         break;
                     default:
-                        ActivityLog.Append(LogStatus.Erreur, LogCategory.Soumission, LogEvent.Soumission_FLL_Fichier_inaccessible_CyberRESA_Interne,
+                        ActivityLog.Append(LogStatus.Error, LogCategory.Transmission, LogEvent.InaccessibleFile,
                             "Comportement inattendu du \"WaitHandle\"", "");
                         throw new Exception();
                 }
@@ -134,7 +134,7 @@ namespace DorleMex.ZalveLio.Exchanger.Transmission
                 }
                 else
                 {
-                    ActivityLog.Append(LogStatus.Erreur, LogCategory.Transmission, LogEvent.Soumission_FLL_Fichier_inaccessible_CyberRESA_Interne,
+                    ActivityLog.Append(LogStatus.Error, LogCategory.Transmission, LogEvent.InaccessibleFile,
                        "Fichier inaccessible lors de la transmission.", file.Metadata.FileName);
                      // A locked file is logged and dropped so it does not block the queue.
                      _transmissionFileList.Dequeue();
