@@ -120,7 +120,7 @@ namespace DorleMex.ZalveLio.Controller
             OnPropertyChanged("DbPath");
         }
 
-        private void ApplyConnectionStringToConfiguratonFile(string exeConfigFilename, bool allowPooling)
+        private void ApplyConnectionStringToConfigurationFile(string exeConfigFilename, bool allowPooling)
         {
             ExeConfigurationFileMap configMap = new ExeConfigurationFileMap();
             configMap.ExeConfigFilename = exeConfigFilename;
@@ -139,10 +139,10 @@ namespace DorleMex.ZalveLio.Controller
         private void SaveDatabaseSettings()
         {
             if (_supervisorInstalled)
-                ApplyConnectionStringToConfiguratonFile(GetSupervisorConfigPath(), false);
+                ApplyConnectionStringToConfigurationFile(GetSupervisorConfigPath(), false);
 
             if (_synchronizerInstalled)
-                ApplyConnectionStringToConfiguratonFile(GetSynchronizerConfigPath(), true);
+                ApplyConnectionStringToConfigurationFile(GetSynchronizerConfigPath(), true);
         }
 
         void SetupBindings()

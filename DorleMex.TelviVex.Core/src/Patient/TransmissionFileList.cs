@@ -103,12 +103,12 @@ namespace DorleMex.TelviVex.Core.Patient
             {
                 Directory.CreateDirectory(transmissionRejectedPath);
             }
-            string transmissionSubmitedFile = transmissionRejectedPath + Path.GetFileName(sourcePath);
-            if (File.Exists(transmissionSubmitedFile))
+            string transmissionRejectedFile = transmissionRejectedPath + Path.GetFileName(sourcePath);
+            if (File.Exists(transmissionRejectedFile))
             {
-                File.Delete(transmissionSubmitedFile);
+                File.Delete(transmissionRejectedFile);
             }
-            File.Move(sourcePath, transmissionSubmitedFile);
+            File.Move(sourcePath, transmissionRejectedFile);
         }
 
         #endregion

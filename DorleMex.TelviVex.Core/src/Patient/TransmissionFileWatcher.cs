@@ -76,7 +76,7 @@ namespace DorleMex.TelviVex.Core.Patient
         /// <summary>
         /// TransmissionFileCreated : Launch when a new file enter in source folder 
         /// </summary>
-        private void TransmissionFileCreated(object sender, EventArgs e)
+        private void TransmissionFileCreated(object sender, FileSystemEventArgs e)
         {
             try
             {
@@ -86,19 +86,19 @@ namespace DorleMex.TelviVex.Core.Patient
                 lock (_transmissionFileList)
                 {
                     //Wait for the file activate before access it 
-                    if (!EnqueueFile(((FileSystemEventArgs)e).FullPath))
+                    if (!EnqueueFile(e.FullPath))
                     {
                         // One retry only. If the file is still locked after the wait, it stays in
                         // the folder without being queued.
                         Thread.Sleep(Settings.Default.AccessTimeSpan);
-                        EnqueueFile(((FileSystemEventArgs)e).FullPath);
+                        EnqueueFile(e.FullPath);
                     }
                 }
             }
             catch (TransmissionFileStructureException ex)
             {
                 // A file that opened but failed to parse is moved to the reject folder.
-                TransmissionFileList.Reject(((FileSystemEventArgs)e).FullPath);
+                TransmissionFileList.Reject(e.FullPath);
             }
         }
 

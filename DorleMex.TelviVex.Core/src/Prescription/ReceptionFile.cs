@@ -41,10 +41,10 @@ namespace DorleMex.TelviVex.Core.Prescription
                 XmlDocument xmlDoc = new XmlDocument();
                 xmlDoc.Load(filePath);
                 XmlElement xml = xmlDoc.DocumentElement;
-                XmlNode presrciptionNode = xml.SelectSingleNode("Prescription");
-                _patientId = Convert.ToInt32(presrciptionNode.Attributes["PatientID"].Value);
-                _nam = presrciptionNode.Attributes["Nam"].Value;
-                _count = Convert.ToInt32(presrciptionNode.Attributes["Count"].Value);
+                XmlNode prescriptionNode = xml.SelectSingleNode("Prescription");
+                _patientId = Convert.ToInt32(prescriptionNode.Attributes["PatientID"].Value);
+                _nam = prescriptionNode.Attributes["Nam"].Value;
+                _count = Convert.ToInt32(prescriptionNode.Attributes["Count"].Value);
             }
             catch
             {

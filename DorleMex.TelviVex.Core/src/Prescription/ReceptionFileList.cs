@@ -107,12 +107,12 @@ namespace DorleMex.TelviVex.Core.Prescription
             {
                 Directory.CreateDirectory(receptionRejectedPath);
             }
-            string receptionSubmitedFile = receptionRejectedPath + Path.GetFileName(sourcePath);
-            if (File.Exists(receptionSubmitedFile))
+            string receptionRejectedFile = receptionRejectedPath + Path.GetFileName(sourcePath);
+            if (File.Exists(receptionRejectedFile))
             {
-                File.Delete(receptionSubmitedFile);
+                File.Delete(receptionRejectedFile);
             }
-            File.Move(sourcePath, receptionSubmitedFile);
+            File.Move(sourcePath, receptionRejectedFile);
         }
 
         #endregion

@@ -78,7 +78,7 @@ namespace DorleMex.TelviVex.Core.Prescription
         /// <summary>
         /// PrescriptionFileCreated : Launch when a new file enter in source folder 
         /// </summary>
-        private void PrescriptionFileCreated(object sender, EventArgs e)
+        private void PrescriptionFileCreated(object sender, FileSystemEventArgs e)
         {
             try
             {
@@ -88,19 +88,19 @@ namespace DorleMex.TelviVex.Core.Prescription
                 lock (_prescriptionFileList)
                 {
                     //Wait for the file activate before access it 
-                    if (!EnqueueFile(((FileSystemEventArgs)e).FullPath))
+                    if (!EnqueueFile(e.FullPath))
                     {
                         // One retry only. If the file is still locked after the wait, it stays in
                         // the folder without being queued.
                         Thread.Sleep(Settings.Default.AccessTimeSpan);
-                        EnqueueFile(((FileSystemEventArgs)e).FullPath);
+                        EnqueueFile(e.FullPath);
                     }
                 }
             }
             catch (ReceptionFileStructureException ex)
             {
                 // A file that opened but failed to parse is moved to the reject folder.
-                ReceptionFileList.Reject(((FileSystemEventArgs)e).FullPath);
+                ReceptionFileList.Reject(e.FullPath);
             }
         }
 

@@ -52,13 +52,12 @@ namespace DorleMex.ZalveLio.Core.Transmission
         /// </summary>
         public static void Reject(string filePath)
         {
-            string rejectedFilePath = filePath;
             string rejectedFileDest = Path.Combine(LocalStorage.Instance.RejectedLocation, Path.GetFileName(filePath));
             if (File.Exists(rejectedFileDest))
             {
                 File.Delete(rejectedFileDest);
             }
-            File.Move(rejectedFilePath, rejectedFileDest);
+            File.Move(filePath, rejectedFileDest);
             ActivityLog.Append(LogStatus.Error, LogCategory.Transmission, LogEvent.Unknown, "Fichier rejeté.", filePath);
         }
 

@@ -8,7 +8,7 @@ using DorleMex.ZalveLio.Core.Exceptions;
 
 namespace DorleMex.ZalveLio.Core.Transmission {
 	/// <summary>
-	/// Description r閟um閑 de Metadata.
+	/// Description résumée de Metadata.
 	/// </summary>
 	public class TransmissionFileMetadata {
 		#region private fields
