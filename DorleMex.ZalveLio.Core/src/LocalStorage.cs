@@ -102,9 +102,8 @@ namespace DorleMex.ZalveLio.Core
 
         private string MakeLocation(string subfolder)
         {
-            string sb = Path.Combine(this._basePath, subfolder);
             // GetFullPath normalises the combined path; it keeps the trailing separator.
-            return Path.GetFullPath(sb);
+            return Path.GetFullPath(Path.Combine(this._basePath, subfolder));
         }
     }
 }
